@@ -39,6 +39,8 @@ namespace UpdatePluginConfigurationWFA
                 // Proxy types let responses be read as the early-bound entity classes.
                 organizationService.EnableProxyTypes();
 
+                // A proxy kept from an earlier Login click is released before it is replaced.
+                (_service as IDisposable)?.Dispose();
                 _service = (IOrganizationService)organizationService;
             }
             catch (Exception exc)
