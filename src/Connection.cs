@@ -34,8 +34,8 @@ namespace UpdatePluginConfigurationWFA
                 else
                 {
                     string url = ConfigurationManager.AppSettings["Url"];
-                    connectedInstance = url.Substring(0, url.IndexOf('.'));
-                    connectedInstance = connectedInstance.Substring(8);
+                    connectedInstance = url.Substring(url.IndexOf("//") + 2);
+                    connectedInstance = connectedInstance.Split('.', ':', '/')[0];
 
                 }
                 
