@@ -20,8 +20,7 @@ namespace UpdatePluginConfigurationWFA
 
         internal void btnSignIn_Click(object sender, EventArgs e)
         {
-            IOrganizationService _orgService;
-            _orgService = getService();
+            getService();
         }
 
         public IOrganizationService ConnectToMSCRM(string UserName, string Password, string SoapOrgServiceUri)
