@@ -40,7 +40,7 @@ namespace UpdatePluginConfigurationWFA
 
                 // A proxy kept from an earlier Login click is released before it is replaced.
                 (_service as IDisposable)?.Dispose();
-                _service = (IOrganizationService)organizationService;
+                _service = organizationService;
             }
             catch (Exception exc)
             {
