@@ -60,7 +60,7 @@ namespace UpdatePluginConfigurationWFA
 
             string sOrgServiceUrl = CRMUrl + "/XRMServices/2011/Organization.svc";
 
-            IOrganizationService _orgService = ConnectToMSCRM(UserName, Password, sOrgServiceUrl);
+            IOrganizationService orgService = ConnectToMSCRM(UserName, Password, sOrgServiceUrl);
 
             try
             {
@@ -74,7 +74,7 @@ namespace UpdatePluginConfigurationWFA
                 {
                     MessageBox.Show("Connection Established Successfully");
                 }
-                Form1 form = new Form1(_orgService);
+                Form1 form = new Form1(orgService);
                 form.Show();
                 // Hiding rather than closing keeps this form and its service alive while Form1 is
                 // open.
@@ -85,7 +85,7 @@ namespace UpdatePluginConfigurationWFA
                 MessageBox.Show("Wrong Credential"+ ex.Message);
             }
 
-            return _orgService;
+            return orgService;
         }
 
         protected override void Dispose(bool disposing)
